@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace FinishUpdateLauncher
+{
+    public partial class App : Application
+    {
+    }
+}
