@@ -35,13 +35,13 @@ namespace FinishUpdateLauncher
 
             File.WriteAllText(VersionL, Client.DownloadString("http://updates.example/Launcher/Version.txt"));
 
-            ProcessStartInfo StartGame = new ProcessStartInfo
+            ProcessStartInfo StartGameLauncher = new ProcessStartInfo
             {
                 FileName = "GameLauncher.exe",
                 WorkingDirectory = rootPath
             };
 
-            Process.Start(StartGame);
+            Process.Start(StartGameLauncher);
 
             this.Close();
             
